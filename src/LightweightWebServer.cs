@@ -254,7 +254,7 @@ namespace GalnoTo
                         ReqStream.Close();
 
                         //ストリームから読み取られたメッセージを表示
-                        FooArg.Message = Encoding.GetEncoding(ReqEncoding.WindowsCodePage).GetString(FooArg.Data);
+                        FooArg.Message = ReqEncoding.GetString(FooArg.Data);
                         
                         var tmp = request.RawUrl.Replace("/", "\\");
                         if (tmp.StartsWith("\\"))
@@ -273,10 +273,10 @@ namespace GalnoTo
 
                         response.AppendHeader("Access-Control-Allow-Origin", "*");
                         response.AppendHeader("Access-Control-Allow-Headers", "Accept, Content-type");
-                        response.OutputStream.Write(bytes, 0, bytes.Length);
                         response.StatusCode = 200;
                         response.ProtocolVersion = new Version(1, 1);
                         response.StatusDescription = "OK";
+                        response.OutputStream.Write(bytes, 0, bytes.Length);
 
                     }
                     response.Close();
