@@ -255,6 +255,8 @@ namespace GalnoTo
             panel6.Visible = false;
             panel7.Visible = false;
             panel8.Visible = false;
+            label8.Visible = true;
+            textBoxPasswd1.Visible = true;
 
             this.ActiveControl = buttonClose;
 
