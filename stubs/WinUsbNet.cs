@@ -206,11 +206,11 @@ namespace WinUsbNet
             lock (replies)
             {
                 received.AddRange(buffer.Skip(offset).Take(count));
-                int length = CommandLength(received[0]);
-                if (received.Count < length)
+                if (received.Count == 0 || received.Count < CommandLength(received[0]))
                 {
                     return;
                 }
+                int length = CommandLength(received[0]);
                 byte[] command = received.Take(length > 0 ? length : received.Count).ToArray();
                 received.RemoveRange(0, command.Length);
                 replies.Enqueue(Answer(command));
