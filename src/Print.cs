@@ -109,7 +109,6 @@ namespace GalnoTo
         /// </summary>
         private bool Exchange(byte command, WlanSettingValue settings, int recordSize, bool write, Action<byte[], int, bool> rest)
         {
-            string deviceCode = settings.DeviceCode;
             byte[] request = new byte[write ? 1 + recordSize : 1 + 4];
             request[0] = command;
             byte[] reply = new byte[write ? 1 : 1 + recordSize];
@@ -120,7 +119,7 @@ namespace GalnoTo
             else
             {
                 int position = 1;
-                Text(request, ref position, ref deviceCode, 4, true);
+                Text(request, ref position, ref settings.DeviceCode, 4, true);
             }
             usb.SendAndReceive(request, ref reply, reply.Length);
             if (reply[0] != Ack)

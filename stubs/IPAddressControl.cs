@@ -11,7 +11,6 @@ namespace IPAddressControlLib
     {
         private readonly TextBox[] fields = new TextBox[4];
         private const int DotWidth = 8;
-        private bool allowInternalTab;
 
         public IPAddressControl()
         {
@@ -33,10 +32,9 @@ namespace IPAddressControlLib
         /// </summary>
         public bool AllowInternalTab
         {
-            get { return allowInternalTab; }
+            get { return fields[1].TabStop; }
             set
             {
-                allowInternalTab = value;
                 for (int i = 1; i < fields.Length; i++)
                 {
                     fields[i].TabStop = value;
