@@ -98,7 +98,8 @@ namespace GalnoTo
             m_pPipeStream.ReadAsync(buffer, 0, MaxLen)
                 .ContinueWith(t =>
                 {
-                    int nTransferred = t.Result;
+                    // A broken pipe faults the read; it ends the reading as a closed pipe does.
+                    int nTransferred = t.IsFaulted ? 0 : t.Result;
 
                     if (nTransferred == 0)
                     {
@@ -146,7 +147,7 @@ namespace GalnoTo
             {
                 using (var stream = new NamedPipeClientStream(".", PIPE_NAME_CLIENT, PipeDirection.Out))   // 名前付きパイプ接続
                 {
-                    stream.Connect();
+                    stream.Connect(5000);
                     using (var writer = new StreamWriter(stream))   // パイプ書き込みを行う
                     {
                         stream.Write(content, 0, content.Length);  // ネイティブに送信

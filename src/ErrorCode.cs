@@ -11,9 +11,9 @@ namespace GalnoTo
     class ErrorCode
     {
         /// <summary>
-        /// Throws KeyNotFoundException if lang is not listed in Lang2Code or if the code has no
-        /// entry in that language block. For example, German code 2 (3002) and German code 16
-        /// (3016) are absent.
+        /// A lang not listed in Lang2Code falls back to its language part ("de-AT" reads "de"), and
+        /// then to English. Throws KeyNotFoundException if the code has no entry in that language
+        /// block.
         /// </summary>
         public string getErrString(int errCode, string lang)
         {
@@ -25,9 +25,12 @@ namespace GalnoTo
                 setReturnCode(errCode);
             }
 
-            // lang must match a key exactly. The comparison is case-sensitive, which is why both
-            // "en-us" and "en-US" are listed.
-            var langCode = Lang2Code[lang];
+            // The comparison is case-sensitive, which is why both "en-us" and "en-US" are listed.
+            int langCode;
+            if (!Lang2Code.TryGetValue(lang, out langCode) && !Lang2Code.TryGetValue(lang.Split('-')[0], out langCode))
+            {
+                langCode = 1000;
+            }
             // Example: errCode 20 with "de-DE" reads 20 + 3000 = 3020, "Schließen Sie den Deckel."
             return Code2Str[errCode + langCode];
         }
@@ -51,8 +54,7 @@ namespace GalnoTo
         public string getSystemCulture()
         {
             // Returns names such as "ja-JP" or "en-US", which can be passed as lang to
-            // getErrString. A culture missing from Lang2Code, such as "fr-FR", makes getErrString
-            // throw.
+            // getErrString. A culture missing from Lang2Code, such as "fr-FR", reads English there.
             return System.Threading.Thread.CurrentThread.CurrentCulture.Name;
         }
 
@@ -62,7 +64,7 @@ namespace GalnoTo
         /// <summary>
         /// Duplicate keys in this initializer throw ArgumentException when an ErrorCode is
         /// constructed, so every new entry needs a code not already used in its block. Some German
-        /// entries hold Japanese or English text, for example 3095, 3096 and 3099.
+        /// entries hold English text, for example 3015.
         /// </summary>
         private Dictionary<int, String> Code2Str = new Dictionary<int, String>()
         {
@@ -77,6 +79,7 @@ namespace GalnoTo
 
             { 1002, "Check the tape size and type." },
             { 2002, "確認帶子寬度和類型。" }, 
+            { 3002, "Kontrollieren Sie Breite und Typ des Bandes." },
             { 4002, "โปรดตรวจสอบขนาดและชนิดของเทป" },
 
             { 20, "カバーを閉めてください。" },
@@ -167,21 +170,21 @@ namespace GalnoTo
 
             { 1095, "Check whether the tape is finished." },
             { 2095, "請檢查標籤帶是否用完了。" }, 
-            { 3095, "テープが終了していないか確認してください。" },
+            { 3095, "Kontrollieren Sie, ob das Band zu Ende ist." },
             { 4095, "โปรดตรวจสอบว่าเทปหมดหรือไม่" },
 
             { 96, "印刷が中止されました。" },
 
             { 1096, "Printing was stopped." },
             { 2096, "列印被停止了。" },
-            { 3096, "印刷が中止されました。" },
+            { 3096, "Der Druck wurde abgebrochen." },
             { 4096, "หยุดพิมพ์" },
 
             { 99, "プリンターが高温になっています。" },
 
             { 1099, "Printer is too hot." },
             { 2099, "標籤印表機過熱。" },
-            { 3099, "Printer is too hot." },
+            { 3099, "Der Drucker ist zu heiß." },
             { 4099, "เครื่องพิมพ์ร้อนเกินไป" },
 
             { 10, "コマンドエラーが発生しました。" },
@@ -216,7 +219,7 @@ namespace GalnoTo
 
             { 1014, "Printer is too hot.\nPlease wait. No other action is needed." },
             { 2014, "標籤印表機過熱。\n請稍等。不需要執行其他操作。" },
-            { 3014, "Printer is too hot.\nPlease wait. No other action is needed." },
+            { 3014, "Der Drucker ist zu heiß.\nBitte warten Sie. Es ist keine weitere Aktion nötig." },
             { 4014, "เครื่องพิมพ์ร้อนเกินไป\nกรุณารอสักครู่ ไม่จำเป็นต้องดำเนินการอื่น ๆ " },
 
             { 15, "印刷を中止する" },
@@ -230,6 +233,7 @@ namespace GalnoTo
 
             { 1016, "The printer battery power is low. Continue printing?" }, 
             { 2016, "印表機的電池電力不足。繼續列印嗎？" }, 
+            { 3016, "Der Akku des Druckers ist schwach. Drucken fortsetzen?" },
             { 4016, "พลังงานแบตเตอรี่ของเครื่องพิมพ์เหลือน้อย พิมพ์ต่อ?" }, 
 
             { 30, "プリンターとパソコンが接続されていることを確認してください。" },
@@ -605,7 +609,7 @@ namespace GalnoTo
 
         /// <summary>
         /// Offsets are added to base codes, so each language block spans 1000 keys. Chinese covers
-        /// only the traditional names; "zh-CN" or "zh-Hans" would throw.
+        /// only the traditional names; "zh-CN" or "zh-Hans" reads English.
         /// </summary>
         private Dictionary<String, int> Lang2Code = new Dictionary<String, int>()
         {

@@ -18,6 +18,11 @@ namespace GalnoTo
         private Control mainThreadForm;
         public event SubThreadRunningEventHandler OnSubThreadRunning;
         private ErrorCode errorCode = new ErrorCode();
+        /// <summary>
+        /// The origin of the caller's page (e.g. "http://127.0.0.1:8080"). A browser names the
+        /// page's origin in every cross-origin request; one from any other origin is refused.
+        /// </summary>
+        public string AllowedOrigin;
 
         public LightweightWebServer(string[] Prefix_Array)
         {
@@ -49,6 +54,7 @@ namespace GalnoTo
             if (UriRes != 0)
             {
                 string ErrMsg = "URIプレフィックスのリスナーへの設定が失敗。" + UriRes;
+                throw new ArgumentException(ErrMsg);
             }
         }
 
@@ -123,8 +129,8 @@ namespace GalnoTo
                     {
                         try
                         {
-                            ThreadData.listener.Abort();
                             ThreadData.listener.Stop();
+                            ThreadData.listener.Abort();
                             ThreadData.listener.Close();
                             ThreadData.listener = null;
                         }
@@ -217,6 +223,7 @@ namespace GalnoTo
 
             if (this.SLTAlive)
             {
+                HttpListenerResponse response = null;
                 try
                 {
                     HttpListenerContext context = Thread_Data.listener.EndGetContext(ar);
@@ -224,10 +231,15 @@ namespace GalnoTo
                     NameValueCollection Dic = request.Headers;
                     string[] Keys = Dic.AllKeys;
 
-                    HttpListenerResponse response = context.Response;                
-                    if (request.HttpMethod == "OPTIONS")
+                    response = context.Response;                
+                    string origin = request.Headers["Origin"];
+                    if (origin != null && origin != AllowedOrigin)
                     {
-                        response.AppendHeader("Access-Control-Allow-Origin", "*");
+                        response.StatusCode = 403;
+                    }
+                    else if (request.HttpMethod == "OPTIONS")
+                    {
+                        response.AppendHeader("Access-Control-Allow-Origin", AllowedOrigin);
                         response.AppendHeader("Access-Control-Allow-Headers", "Accept, Content-type");
                         response.StatusCode = 200;
                         response.ProtocolVersion = new Version(1, 1);
@@ -271,7 +283,7 @@ namespace GalnoTo
                         String responceString = mainThreadForm.Invoke(this.OnSubThreadRunning, new object[] { this , FooArg }).ToString();
                         byte[] bytes = Encoding.UTF8.GetBytes(responceString);
 
-                        response.AppendHeader("Access-Control-Allow-Origin", "*");
+                        response.AppendHeader("Access-Control-Allow-Origin", AllowedOrigin);
                         response.AppendHeader("Access-Control-Allow-Headers", "Accept, Content-type");
                         response.StatusCode = 200;
                         response.ProtocolVersion = new Version(1, 1);
@@ -281,7 +293,19 @@ namespace GalnoTo
                     }
                     response.Close();
                 }
-                catch (Exception e) { }
+                catch (Exception e)
+                {
+                    // The client is told of the failure instead of waiting for an answer that never comes.
+                    if (response != null)
+                    {
+                        try
+                        {
+                            response.StatusCode = 500;
+                            response.Close();
+                        }
+                        catch (Exception) { response.Abort(); }
+                    }
+                }
             }
         }
     }

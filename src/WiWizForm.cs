@@ -110,6 +110,7 @@ namespace GalnoTo
                 return;
             }
 
+            fontcollection.Dispose();
             fontcollection = new System.Drawing.Text.PrivateFontCollection();
             fontcollection.AddFontFile(FontPath);
 
@@ -267,9 +268,9 @@ namespace GalnoTo
             ipAddressControlIP.ImeMode = ImeMode.Disable;
             ipAddressControlSubNet.ImeMode = ImeMode.Disable;
 
-            // This inverts the current value, so every call to onInit (start, Cancel, button3)
-            // flips the control box again.
-            this.ControlBox = !this.ControlBox;
+            // The dialog draws its own title bar, so every call to onInit (start, Cancel, button3)
+            // leaves the control box off.
+            this.ControlBox = false;
 
             //lang resource
             if (lang == "ja")
@@ -1014,12 +1015,12 @@ namespace GalnoTo
         }
 
         /// <summary>
-        /// Next is enabled on any click when the list has entries. The selection itself is read in
+        /// Next is enabled once a list entry is selected. The selection itself is read in
         /// buttonNext_Click.
         /// </summary>
         private void listBox1_Click(object sender, EventArgs e)
         {
-            if (this.listBox1.Items.Count > 0)
+            if (this.listBox1.SelectedIndex >= 0)
             {
                 buttonNext.Enabled = true;
             }
@@ -1075,6 +1076,7 @@ namespace GalnoTo
 
         private void button2_Click(object sender, EventArgs e)
         {
+            buttonNext.Enabled = false;
             Reload_SSID();
         }
 
@@ -1085,6 +1087,11 @@ namespace GalnoTo
 
         private void WiWizForm_SizeChanged(object sender, System.EventArgs e)
         {
+            if (this.WindowState == FormWindowState.Normal && isMinimized)
+            {
+                this.Refresh();
+            }
+
             if (this.WindowState == FormWindowState.Minimized)
             {
                 isMinimized = true;
@@ -1092,11 +1099,6 @@ namespace GalnoTo
             else
             {
                 isMinimized = false;
-            }
-
-            if (this.WindowState == FormWindowState.Normal && isMinimized)
-            {
-                this.Refresh();
             }
         }
 

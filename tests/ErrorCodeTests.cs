@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using Xunit;
@@ -25,13 +24,16 @@ namespace GalnoTo.Tests
         }
 
         [Fact]
-        public void AnUnknownLanguageOrMissingEntryThrowsAfterRecording()
+        public void EveryCultureAndEveryCodeInGermanHasAText()
         {
             var table = new ErrorCode();
-            Assert.Throws<KeyNotFoundException>(() => table.getErrString(1, "fr-FR"));
+            Assert.Equal("Falscher Drucker", table.getErrString(1, "de-AT"));
+            Assert.Equal("Wrong printer", table.getErrString(1, "fr-FR"));
+            Assert.Equal("Wrong printer", table.getErrString(1, "zh-CN"));
             Assert.Equal(1, ReturnInfo.returnCode);
             Assert.Equal("Wrong printer", ReturnInfo.returnString);
-            Assert.Throws<KeyNotFoundException>(() => table.getErrString(2, "de"));
+            Assert.NotEqual(table.getErrString(2, "en"), table.getErrString(2, "de"));
+            Assert.NotEqual(table.getErrString(16, "en"), table.getErrString(16, "de"));
 
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try

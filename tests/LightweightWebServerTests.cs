@@ -48,11 +48,20 @@ namespace GalnoTo.Tests
                     handlerThread = Thread.CurrentThread.ManagedThreadId;
                     return "{\"response\":true}";
                 };
+                server.AllowedOrigin = "http://127.0.0.1:8080";
                 server.StartToListen(form);
 
-                HttpResponseMessage preflight = Pump(client.SendAsync(new HttpRequestMessage(HttpMethod.Options, url + "setWiFi/")));
+                var preflightRequest = new HttpRequestMessage(HttpMethod.Options, url + "setWiFi/");
+                preflightRequest.Headers.Add("Origin", "http://127.0.0.1:8080");
+                HttpResponseMessage preflight = Pump(client.SendAsync(preflightRequest));
                 Assert.Equal(HttpStatusCode.OK, preflight.StatusCode);
-                Assert.Equal("*", preflight.Headers.GetValues("Access-Control-Allow-Origin").Single());
+                Assert.Equal("http://127.0.0.1:8080", preflight.Headers.GetValues("Access-Control-Allow-Origin").Single());
+                Assert.Null(received);
+
+                // A page from another site is refused, and its request never reaches the handler.
+                var elsewhere = new HttpRequestMessage(HttpMethod.Post, url + "setWiFi/") { Content = new StringContent("{}") };
+                elsewhere.Headers.Add("Origin", "http://shop.example");
+                Assert.Equal(HttpStatusCode.Forbidden, Pump(client.SendAsync(elsewhere)).StatusCode);
                 Assert.Null(received);
 
                 string json = "{\"name\":\"倉庫のプリンター\",\"lang\":\"ja\"}";

@@ -91,9 +91,14 @@ namespace GalnoTo.Tests
                 Assert.Equal(new[] { "Home WPA2" }, Listed(wizard));
                 Assert.False(wizard.Get<Button>("buttonNext").Enabled);
 
+                // Next waits for a network to be chosen, again after each Reload.
+                wizard.Click("listBox1");
+                Assert.False(wizard.Get<Button>("buttonNext").Enabled);
+                wizard.Choose(0);
                 File.WriteAllText(wizard.ReportFile, Networks);
                 wizard.Click("button2");
                 Assert.Equal(new[] { "Home WPA2", "Cafe", "lab:floor2" }, Listed(wizard));
+                Assert.False(wizard.Get<Button>("buttonNext").Enabled);
 
                 wizard.Choose(2);
                 wizard.Click("buttonNext");
