@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading;
 using System.IO;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Windows.Forms;
 
 namespace GalnoTo
@@ -228,8 +227,6 @@ namespace GalnoTo
                 {
                     HttpListenerContext context = Thread_Data.listener.EndGetContext(ar);
                     HttpListenerRequest request = context.Request;
-                    NameValueCollection Dic = request.Headers;
-                    string[] Keys = Dic.AllKeys;
 
                     response = context.Response;                
                     string origin = request.Headers["Origin"];
@@ -247,7 +244,6 @@ namespace GalnoTo
                     }
                     else if (request.HttpMethod == "POST")
                     {
-                        string Addr = "要求URL: " + request.RawUrl.ToString();
                         Stream ReqStream = request.InputStream;
                         Encoding ReqEncoding = request.ContentEncoding;
                         FooEventArg FooArg = new FooEventArg();

@@ -52,11 +52,10 @@ namespace GalnoTo
                                                         PipeOptions.Asynchronous);
                     SetPipeStream(m_pPipe);
 
-                    IAsyncResult pAsyncResult =
-                        m_pPipe.BeginWaitForConnection(
-                            new AsyncCallback(
-                                StaticGotPipeConnection),
-                                this);
+                    m_pPipe.BeginWaitForConnection(
+                        new AsyncCallback(
+                            StaticGotPipeConnection),
+                            this);
 
                     AllDone.WaitOne();
                 }

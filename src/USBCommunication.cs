@@ -207,7 +207,6 @@ namespace GalnoTo
             try
             {
                 writer.Write(data);
-                int recieveSize = data.Length;
                 writer.Flush();
                 reader.Read(readBuffer, 0, readsize);
                 return;
@@ -232,7 +231,6 @@ namespace GalnoTo
             try
             {
                 writer.Write(data);
-                int recieveSize = data.Length;
                 writer.Flush();
                 reader.Read(readBuffer, 0, readsize);
 
@@ -256,7 +254,6 @@ namespace GalnoTo
             {
                 writer.Write(data);
                 writer.Flush();
-                int recieveSize = data.Length;
             }
             catch (Exception ex)
             {
