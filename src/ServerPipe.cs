@@ -8,7 +8,7 @@ namespace GalnoTo
     public class ServerPipe : BasicPipe
     {
         NamedPipeServerStream m_pPipe;
-        System.Threading.ThreadState s = ThreadState.Stopped;
+        System.Threading.ThreadState listenThreadState = ThreadState.Stopped;
                
         public ServerPipe()
             : base("Server")
@@ -28,7 +28,7 @@ namespace GalnoTo
             
             // 接続待ち専用のスレッドを生成
             Thread aSubThread = new Thread(new ThreadStart(startNamedPipes));
-            s = ThreadState.Running;
+            listenThreadState = ThreadState.Running;
 
             // スレッドの開始
             aSubThread.Start();
@@ -87,13 +87,13 @@ namespace GalnoTo
         {
             if (this.SLTAlive)
             {
-                if (s.Equals(ThreadState.Running))
+                if (listenThreadState.Equals(ThreadState.Running))
                 {
-                    s = ThreadState.Stopped;
+                    listenThreadState = ThreadState.Stopped;
                 }
-                if (s.Equals(ThreadState.Stopped))
+                if (listenThreadState.Equals(ThreadState.Stopped))
                 {
-                    s = ThreadState.Aborted;
+                    listenThreadState = ThreadState.Aborted;
                 }
 
                 this.SLTAlive = false;
@@ -105,13 +105,13 @@ namespace GalnoTo
         {
             if (this.SLTAlive)
             {
-                if (s.Equals(ThreadState.Running))
+                if (listenThreadState.Equals(ThreadState.Running))
                 {
-                    s = ThreadState.Stopped;
+                    listenThreadState = ThreadState.Stopped;
                 }
-                if (s.Equals(ThreadState.Stopped))
+                if (listenThreadState.Equals(ThreadState.Stopped))
                 {
-                    s = ThreadState.Aborted;
+                    listenThreadState = ThreadState.Aborted;
                 }
 
                 this.SLTAlive = false;
