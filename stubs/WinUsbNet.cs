@@ -206,11 +206,11 @@ namespace WinUsbNet
             lock (replies)
             {
                 received.AddRange(buffer.Skip(offset).Take(count));
-                if (received.Count == 0 || received.Count < CommandLength(received[0]))
+                int length = received.Count == 0 ? 0 : CommandLength(received[0]);
+                if (received.Count == 0 || received.Count < length)
                 {
                     return;
                 }
-                int length = CommandLength(received[0]);
                 byte[] command = received.Take(length > 0 ? length : received.Count).ToArray();
                 received.RemoveRange(0, command.Length);
                 replies.Enqueue(Answer(command));
